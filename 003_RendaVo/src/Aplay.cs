@@ -1,0 +1,8 @@
+namespace RendaVo
+{
+    using System.Windows.Forms;
+
+    public partial class Aplay : Form
+    {
+    }
+}

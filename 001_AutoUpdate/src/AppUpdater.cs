@@ -167,7 +167,7 @@ namespace AutoUpdate
             //临时下载目录
             tempPath = Environment.GetEnvironmentVariable("TEMP") + @"/" + configXml.FindNode("settings/application").Attributes["name"].Value + @"_update";
 
-            UpdaterUrl = "http://update.example/readme.xml";
+            UpdaterUrl = UpdaterUrl ?? "http://update.example/readme.xml";
             DownAutoUpdateFile(tempPath);
 
             serverXmlFile = tempPath + @"/readme.xml";

@@ -1,11 +1,16 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
 using System.Drawing;
 using System.Web;
 using System.Windows.Forms;
 using SkinControls;
 using RendaVo;
 using StringProtection;
+using Microsoft.Win32;
 
 #nullable enable
 namespace RendaVo
@@ -878,6 +883,131 @@ namespace RendaVo
             this.menuFlowPanel.ResumeLayout(false);
             this.pagePanel.ResumeLayout(false);
             this.ResumeLayout(false);
+        }
+
+        /// <summary>
+        /// 每个快捷键框和 InitializeComponent 给它的默认快捷键
+        /// </summary>
+        private readonly Dictionary<bratatraShortcutkeys, string> defaultKeys = new Dictionary<bratatraShortcutkeys, string>();
+
+        /// <summary>
+        /// 设置保存在 HKCU 下的这个键里
+        /// </summary>
+        private const string SettingsKey = @"Software\RendaVo";
+
+        public SetUpForm()
+        {
+            InitializeComponent();
+            foreach (bratatraShortcutkeys keyBox in this.shortcutPanel.Controls.OfType<bratatraShortcutkeys>())
+            {
+                this.defaultKeys.Add(keyBox, keyBox.HotKey);
+            }
+        }
+
+        /// <summary>
+        /// 显示按钮对应的设置页，禁用这个按钮、启用其他按钮；没有对应页的按钮什么都不做
+        /// </summary>
+        private void MenuButton_MouseClick(object sender, MouseEventArgs e)
+        {
+            BratatraButton button = (BratatraButton)sender;
+            if (button.BindPanel == null) return;
+            foreach (Control page in this.pagePanel.Controls)
+            {
+                page.Visible = page == button.BindPanel;
+            }
+            foreach (Control menuButton in this.menuFlowPanel.Controls)
+            {
+                menuButton.Enabled = menuButton != button;
+            }
+        }
+
+        /// <summary>
+        /// 按下的组合键成为这个框的快捷键；已被其他框占用时拒绝并提示
+        /// </summary>
+        private void ShortcutKeys_KeyDown(object sender, KeyEventArgs e)
+        {
+            bratatraShortcutkeys keyBox = (bratatraShortcutkeys)sender;
+            e.SuppressKeyPress = true;
+            if (e.KeyCode == Keys.ControlKey || e.KeyCode == Keys.ShiftKey || e.KeyCode == Keys.Menu) return;
+            string hotKey = new KeysConverter().ConvertToString(e.KeyData);
+            if (this.defaultKeys.Keys.Any(other => other != keyBox && other.HotKey == hotKey))
+            {
+                this.hintLabel.Text = "快捷键 " + hotKey + " 已被占用";
+                return;
+            }
+            keyBox.HotKey = hotKey;
+            this.hintLabel.Text = "";
+        }
+
+        private void defaultKeysButton_MouseClick(object sender, MouseEventArgs e)
+        {
+            foreach (KeyValuePair<bratatraShortcutkeys, string> defaultKey in this.defaultKeys)
+            {
+                defaultKey.Key.HotKey = defaultKey.Value;
+            }
+            this.hintLabel.Text = "";
+        }
+
+        private void fileTypeTopButton_MouseClick(object sender, MouseEventArgs e)
+        {
+            for (int i = 0; i < this.fileTypeList.Items.Count; i++)
+            {
+                this.fileTypeList.SetItemChecked(i, true);
+            }
+        }
+
+        private void fileTypeBottomButton_MouseClick(object sender, MouseEventArgs e)
+        {
+            for (int i = 0; i < this.fileTypeList.Items.Count; i++)
+            {
+                this.fileTypeList.SetItemChecked(i, false);
+            }
+        }
+
+        /// <summary>
+        /// 保存设置，再把选中的文件类型交给 Background 关联到本程序
+        /// </summary>
+        private void okButton_MouseClick(object sender, MouseEventArgs e)
+        {
+            string[] fileTypes = this.fileTypeList.CheckedItems.Cast<object>().Select(item => item.ToString()).ToArray();
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(SettingsKey))
+            {
+                foreach (bratatraShortcutkeys keyBox in this.defaultKeys.Keys)
+                {
+                    key.SetValue((string)keyBox.Tag, keyBox.HotKey);
+                }
+                key.SetValue((string)this.globalKeyCheckBox.Tag, this.globalKeyCheckBox.Checked);
+                key.SetValue((string)this.fileTypePanel.Tag, fileTypes);
+            }
+            if (fileTypes.Length == 0) return;
+            // Background 把 & 还原成空格
+            string playerPath = Application.ExecutablePath.Replace(" ", "&");
+            string arguments = string.Join(" ", fileTypes.Select(type => "Relation=" + type + "|" + type + "|" + playerPath + "|RendaVo"));
+            Process.Start(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Background.exe"), arguments);
+        }
+
+        /// <summary>
+        /// 放在所有者（没有时为屏幕）的中间，再读出保存的设置；没保存过的保持默认
+        /// </summary>
+        private void SetUpForm_Load(object sender, EventArgs e)
+        {
+            this.CenterToParent();
+            using (RegistryKey? key = Registry.CurrentUser.OpenSubKey(SettingsKey))
+            {
+                if (key == null) return;
+                foreach (bratatraShortcutkeys keyBox in this.defaultKeys.Keys)
+                {
+                    keyBox.HotKey = (string)key.GetValue((string)keyBox.Tag, keyBox.HotKey);
+                }
+                this.globalKeyCheckBox.Checked = Convert.ToBoolean(key.GetValue((string)this.globalKeyCheckBox.Tag, this.globalKeyCheckBox.Checked));
+                if (key.GetValue((string)this.fileTypePanel.Tag) is string[] fileTypes)
+                {
+                    for (int i = 0; i < this.fileTypeList.Items.Count; i++)
+                    {
+                        this.fileTypeList.SetItemChecked(i, fileTypes.Contains(this.fileTypeList.Items[i].ToString()));
+                    }
+                }
+            }
         }
 		#endregion
 	}

@@ -19,7 +19,6 @@ namespace SkinControls
         private Rectangle backlightLTRB;
         private Bitmap closeImage;
         private int closeFigureGroup = 1;
-        private bool closeHover;
         private Point? dragFrom;
 
         public BratatraForm()
@@ -53,7 +52,7 @@ namespace SkinControls
         }
 
         /// <summary>
-        /// 关闭按钮的图片，CloseFigureGroup 个图形并排：正常、鼠标经过……
+        /// 关闭按钮的图片，CloseFigureGroup 个图形并排，画第一个
         /// </summary>
         public Bitmap CloseImage
         {
@@ -124,8 +123,7 @@ namespace SkinControls
             if (closeImage != null)
             {
                 Rectangle box = CloseBox;
-                int figure = closeHover && closeFigureGroup > 1 ? 1 : 0;
-                e.Graphics.DrawImage(closeImage, box, new Rectangle(figure * box.Width, 0, box.Width, box.Height), GraphicsUnit.Pixel);
+                e.Graphics.DrawImage(closeImage, box, new Rectangle(0, 0, box.Width, box.Height), GraphicsUnit.Pixel);
             }
         }
 
@@ -150,11 +148,6 @@ namespace SkinControls
             if (dragFrom.HasValue)
             {
                 this.Location = new Point(this.Location.X + e.X - dragFrom.Value.X, this.Location.Y + e.Y - dragFrom.Value.Y);
-            }
-            if (closeHover != CloseBox.Contains(e.Location))
-            {
-                closeHover = !closeHover;
-                this.Invalidate(CloseBox);
             }
         }
 

@@ -64,13 +64,14 @@ namespace Tests
         [Fact]
         public void CheckForUpdate_ListsServerFilesThatAreMissingOrNewer()
         {
-            string server = WriteTemp(UpdateList("new.dll", "1.0", "newer.dll", "2.1", "same.dll", "1.0", "older.dll", "1.0"));
-            string local = WriteTemp(UpdateList("newer.dll", "2.0", "same.dll", "1.0", "older.dll", "1.1"));
+            string server = WriteTemp(UpdateList("new.dll", "1.0", "newer.dll", "2.1", "same.dll", "1.0", "older.dll", "1.0", "tenth.dll", "1.10"));
+            string local = WriteTemp(UpdateList("newer.dll", "2.0", "same.dll", "1.0", "older.dll", "1.1", "tenth.dll", "1.9"));
 
             Hashtable list;
-            Assert.Equal(2, new AppUpdater().CheckForUpdate(server, local, out list));
+            Assert.Equal(3, new AppUpdater().CheckForUpdate(server, local, out list));
             Assert.Equal(new[] { "new.dll", "1.0", null }, (string[])list[0]);
             Assert.Equal(new[] { "newer.dll", "2.1", null }, (string[])list[1]);
+            Assert.Equal(new[] { "tenth.dll", "1.10", null }, (string[])list[2]);
 
             Assert.Equal(-1, new AppUpdater().CheckForUpdate(server, local + ".missing", out list));
             Assert.Equal(-1, new AppUpdater().CheckForUpdate(server + ".missing", local, out list));
@@ -89,9 +90,9 @@ namespace Tests
             }
         }
 
-        private static string[] RunExample(string url, string temp)
+        private static string[] RunExample(string url, string temp, string folder = null)
         {
-            ProcessStartInfo start = new ProcessStartInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AutoUpdateExample.exe"), url);
+            ProcessStartInfo start = new ProcessStartInfo(Path.Combine(folder ?? AppDomain.CurrentDomain.BaseDirectory, "AutoUpdateExample.exe"), url);
             start.UseShellExecute = false;
             start.RedirectStandardOutput = true;
             start.EnvironmentVariables["TEMP"] = temp;
@@ -114,6 +115,18 @@ namespace Tests
                 Assert.Equal(new[] { "2", "RendaVo.exe 1.0.1", "Icon/mp4.ico 1.0.0" }, RunExample(url, temp));
             }
             Assert.True(File.Exists(Path.Combine(temp, "RendaVo_update", "readme.xml")));
+
+            // A copy beside its own readme.xml: a component that grows to two digits is newer.
+            string folder = Directory.CreateDirectory(Path.Combine(temp, "example")).FullName;
+            foreach (string file in new[] { "AutoUpdateExample.exe", "AutoUpdate.dll" })
+            {
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file), Path.Combine(folder, file));
+            }
+            File.WriteAllText(Path.Combine(folder, "readme.xml"), UpdateList("RendaVo.exe", "1.0.9"));
+            using (Serve(UpdateList("RendaVo.exe", "1.0.10"), out url))
+            {
+                Assert.Equal(new[] { "1", "RendaVo.exe 1.0.10" }, RunExample(url, temp, folder));
+            }
 
             // The server is gone: no list is downloaded.
             Assert.Equal(new[] { "-1" }, RunExample(url, temp + "-empty"));

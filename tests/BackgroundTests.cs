@@ -45,11 +45,11 @@ namespace Tests
                 RunBackground("Relation=.rvtesta|video|/opt/my&player/RendaVo.exe|RendaVoTest", "Relation=.RVTESTB|video|/usr/bin/player|RendaVoTest");
 
                 string icons = Path.GetDirectoryName(BackgroundExe) + "\\Icon\\";
-                Assert.Equal("RendaVoTest", Value(".rvtesta"));
+                Assert.Equal("RendaVoTest.rvtesta", Value(".rvtesta"));
                 Assert.Equal(icons + "rvtesta.ico", Value(@"RendaVoTest.rvtesta\DefaultIcon"));
                 Assert.False(string.IsNullOrEmpty((string)Value(@"RendaVoTest.rvtesta\shell\open")));
                 Assert.Equal("\"/opt/my player/RendaVo.exe\" \"%1\"", Value(@"RendaVoTest.rvtesta\shell\open\command"));
-                Assert.Equal("RendaVoTest", Value(".rvtestb"));
+                Assert.Equal("RendaVoTest.rvtestb", Value(".rvtestb"));
                 Assert.Equal(icons + "rvtestb.ico", Value(@"RendaVoTest.rvtestb\DefaultIcon"));
                 Assert.Equal("\"/usr/bin/player\" \"%1\"", Value(@"RendaVoTest.rvtestb\shell\open\command"));
             }

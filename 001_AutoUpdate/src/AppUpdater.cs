@@ -124,7 +124,7 @@ namespace AutoUpdate
                     updateFileList.Add(result, paths);
                     result++;
                 }
-                else if (version.CompareTo(list[item + 1].ToString()) > 0)
+                else if (new Version(version).CompareTo(new Version(list[item + 1].ToString())) > 0)
                 {
                     paths[0] = path;
                     paths[1] = version;
@@ -205,7 +205,7 @@ namespace AutoUpdate
                     //リモートのファイルでローカルには無いファイルなので、ダウンロードファイル数を記録
                     downCount++;
                 }
-                else if (version.CompareTo(list[index + 1].ToString()) > 0)
+                else if (new Version(version).CompareTo(new Version(list[index + 1].ToString())) > 0)
                 {
                     //服务器的版本比本地的版本要高，ダウンロードファイル数を記録
                     downCount++;
@@ -228,6 +228,8 @@ namespace AutoUpdate
             }
             //得到下载的文件名
             path = downpath + @"/readme.xml";
+            //删除上次下载的文件，下载失败时不读旧的列表
+            File.Delete(path);
             try
             {
                 //创建下载请求对象
@@ -256,6 +258,7 @@ namespace AutoUpdate
                     }
 
                 }
+                webResponse.Close();
             }
             catch
             {

@@ -44,18 +44,22 @@ namespace Background
             string IconPath = System.Windows.Forms.Application.StartupPath + "\\Icon\\" + ext.Replace(".", null) + ".ico";
             RegistryKey key = Registry.ClassesRoot;
             RegistryKey key2 = key.CreateSubKey(ext);
-            key2.SetValue("", ProgramName);
+            key2.SetValue("", ProgramName + ext);
+            key2.Close();
             if (IconPath != null && IconPath != "")
             {
                 key2 = key.CreateSubKey(ProgramName + ext + "\\DefaultIcon");
                 key2.SetValue("", IconPath);
+                key2.Close();
             }
             key2 = key.CreateSubKey(ProgramName + ext + "\\shell\\open");
             key2.SetValue("", "用快搜影音打开");
+            key2.Close();
             key2 = key.CreateSubKey(ProgramName + ext + "\\shell\\open\\command");
             // Quoting keeps paths with spaces intact, and Windows puts the opened file's path in
             // place of %1.
             key2.SetValue("", "\"" + ExecutablePath + "\"" + " " + "\"%1\"");
+            key2.Close();
         }
 
         /// <summary> 

@@ -17,11 +17,11 @@ namespace Background
                     // Keeps everything after the last "Relation=". With 0 nothing is cut from the
                     // end, so "Relation=.mp4|a|b|c" gives ".mp4|a|b|c".
                     str = Interceptioncharacter(str, "Relation=", 0);
-                    string[] ss = str.Split('|');
+                    string[] fields = str.Split('|');
                     // Four '|' fields are needed. Any extra fields are ignored.
-                    if (ss.Length > 3)
+                    if (fields.Length > 3)
                     {
-                        SetAssociate(ss[0], ss[1], ss[2], ss[3]);
+                        SetAssociate(fields[0], fields[1], fields[2], fields[3]);
                     }
                 }
             }
@@ -31,10 +31,10 @@ namespace Background
         /// 建立文件关联注册表信息。 
         /// </summary> 
         /// <param name="ext">扩展名</param> 
-        /// <param name="mane">类型</param> 
+        /// <param name="typeName">类型</param> 
         /// <param name="ExecutablePath">执行路径</param> 
         /// <param name="ProgramName">软件名称</param> 
-        public static void SetAssociate(string ext, string mane, string ExecutablePath, string ProgramName)
+        public static void SetAssociate(string ext, string typeName, string ExecutablePath, string ProgramName)
         {
             // Only extensions starting with '.' are registered, and nothing is written otherwise.
             // An empty ext throws here.
@@ -67,12 +67,12 @@ namespace Background
         /// </summary> 
         /// <param name="str">字符内容</param> 
         /// <param name="start">开始截取字符</param> 
-        /// <param name="xsa">从尾部截去几个字符</param> 
+        /// <param name="cutFromEnd">从尾部截去几个字符</param> 
         /// <returns></returns> 
-        private static string Interceptioncharacter(string str, string start, int xsa)
+        private static string Interceptioncharacter(string str, string start, int cutFromEnd)
         {
             int startpos = str.LastIndexOf(start) + start.Length;
-            return str.Substring(startpos, str.Length - startpos - xsa);
+            return str.Substring(startpos, str.Length - startpos - cutFromEnd);
         }
     }
 }

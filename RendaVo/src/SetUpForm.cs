@@ -5,10 +5,8 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Drawing;
-using System.Web;
 using System.Windows.Forms;
 using SkinControls;
-using RendaVo;
 using StringProtection;
 using Microsoft.Win32;
 
@@ -103,8 +101,7 @@ namespace RendaVo
         /// </summary>
         private void InitializeComponent()
 		{
-            System.ComponentModel.ComponentResourceManager resources;
-            resources = new System.ComponentModel.ComponentResourceManager(typeof(RendaVo.SetUpForm));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(RendaVo.SetUpForm));
             this.menuButton2 = new BratatraButton();
             this.page2Panel = new SkinControls.BratatraPanel();
             this.menuButton3 = new BratatraButton();
